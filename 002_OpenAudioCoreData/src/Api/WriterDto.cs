@@ -1,0 +1,11 @@
+namespace OpenAudio.Core.Data.Api
+{
+    public class WriterDto
+    {
+        public int Id { get; set; }
+        /// <summary>
+        /// Name has no initializer, so it stays null unless set.
+        /// </summary>
+        public string Name { get; set; }
+    }
+}
