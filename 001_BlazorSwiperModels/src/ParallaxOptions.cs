@@ -1,0 +1,7 @@
+namespace Blazor.Swiper.Models
+{
+    public class ParallaxOptions
+    {
+        public bool? Enabled { get; set; }
+    }
+}
