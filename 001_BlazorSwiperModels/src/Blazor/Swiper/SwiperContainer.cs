@@ -4,7 +4,7 @@ using Microsoft.JSInterop;
 
 namespace Blazor.Swiper
 {
-    public class SwiperContainer : ComponentBase
+    public class SwiperContainer : ComponentBase, IAsyncDisposable
     {
         private bool _autoInitialize = false;
         private IJSObjectReference _module = null!;
@@ -65,6 +65,21 @@ namespace Blazor.Swiper
         public async Task UpdateParameterAsync(string param, object value)
         {
             await _module.InvokeVoidAsync("updateParameter", _element, param, value, _autoInitialize);
+        }
+
+        public async ValueTask DisposeAsync()
+        {
+            if (_module != null)
+            {
+                try
+                {
+                    await _module.DisposeAsync();
+                }
+                catch (JSDisconnectedException)
+                {
+                    // The circuit is gone, and the module with it.
+                }
+            }
         }
     }
 }
