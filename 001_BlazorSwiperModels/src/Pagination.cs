@@ -18,7 +18,7 @@ public class Pagination
     public bool? BoolValue { get; private set; }
     public PaginationOptions? ObjectValue { get; private set; }
 
-    public static implicit operator Pagination(System.Boolean value) => new Pagination { BoolValue = value };
+    public static implicit operator Pagination(bool value) => new Pagination { BoolValue = value };
     public static implicit operator Pagination(PaginationOptions value) => new Pagination { ObjectValue = value };
 }
 
@@ -30,12 +30,12 @@ internal class PaginationConverter : JsonConverter<Pagination>
         // rather than giving an empty instance.
         if (reader.TokenType == JsonTokenType.True || reader.TokenType == JsonTokenType.False)
         {
-            return (Pagination)reader.GetBoolean();
+            return reader.GetBoolean();
         }
         if (reader.TokenType == JsonTokenType.StartObject)
         {
             var obj = JsonSerializer.Deserialize<PaginationOptions>(ref reader, options);
-            if (obj != null) return (Pagination)obj;
+            if (obj != null) return obj;
         }
         throw new JsonException("Invalid JSON for Pagination");
     }

@@ -18,7 +18,7 @@ public class Parallax
     public bool? BoolValue { get; private set; }
     public ParallaxOptions? ObjectValue { get; private set; }
 
-    public static implicit operator Parallax(System.Boolean value) => new Parallax { BoolValue = value };
+    public static implicit operator Parallax(bool value) => new Parallax { BoolValue = value };
     public static implicit operator Parallax(ParallaxOptions value) => new Parallax { ObjectValue = value };
 }
 
@@ -29,14 +29,14 @@ internal class ParallaxConverter : JsonConverter<Parallax>
         // Both literal tokens are accepted; GetBoolean reads true and false alike.
         if (reader.TokenType == JsonTokenType.True || reader.TokenType == JsonTokenType.False)
         {
-            return (Parallax)reader.GetBoolean();
+            return reader.GetBoolean();
         }
         if (reader.TokenType == JsonTokenType.StartObject)
         {
             var obj = JsonSerializer.Deserialize<ParallaxOptions>(ref reader, options);
             // A null result from the nested deserialize is treated as invalid and reaches the
             // exception.
-            if (obj != null) return (Parallax)obj;
+            if (obj != null) return obj;
         }
         throw new JsonException("Invalid JSON for Parallax");
     }

@@ -18,7 +18,7 @@ public class Scrollbar
     public bool? BoolValue { get; private set; }
     public ScrollbarOptions? ObjectValue { get; private set; }
 
-    public static implicit operator Scrollbar(System.Boolean value) => new Scrollbar { BoolValue = value };
+    public static implicit operator Scrollbar(bool value) => new Scrollbar { BoolValue = value };
     public static implicit operator Scrollbar(ScrollbarOptions value) => new Scrollbar { ObjectValue = value };
 }
 
@@ -30,12 +30,12 @@ internal class ScrollbarConverter : JsonConverter<Scrollbar>
         // exception.
         if (reader.TokenType == JsonTokenType.True || reader.TokenType == JsonTokenType.False)
         {
-            return (Scrollbar)reader.GetBoolean();
+            return reader.GetBoolean();
         }
         if (reader.TokenType == JsonTokenType.StartObject)
         {
             var obj = JsonSerializer.Deserialize<ScrollbarOptions>(ref reader, options);
-            if (obj != null) return (Scrollbar)obj;
+            if (obj != null) return obj;
         }
         throw new JsonException("Invalid JSON for Scrollbar");
     }

@@ -24,8 +24,7 @@ internal class SlidesPerViewConverter : JsonConverter<SlidesPerView>
         // Any JSON number is read as a double, so 3 and 2.5 both become DoubleValue.
         if (reader.TokenType == JsonTokenType.Number)
         {
-            double doubleValue = reader.GetDouble();
-            return (SlidesPerView)doubleValue;
+            return reader.GetDouble();
         }
 
         if (reader.TokenType == JsonTokenType.String)
@@ -35,7 +34,7 @@ internal class SlidesPerViewConverter : JsonConverter<SlidesPerView>
             // emits an empty string.
             if (!string.IsNullOrEmpty(stringValue))
             {
-                return (SlidesPerView)stringValue;
+                return stringValue;
             }
         }
 

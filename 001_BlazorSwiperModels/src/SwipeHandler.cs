@@ -32,15 +32,14 @@ internal class SwipeHandlerConverter : JsonConverter<SwipeHandler>
             string? stringValue = reader.GetString();
             if (!string.IsNullOrEmpty(stringValue))
             {
-                return (SwipeHandler)stringValue;
+                return stringValue;
             }
         }
 
         if (reader.TokenType == JsonTokenType.StartObject)
         {
             // ElementReference is a struct, so the result is never null and needs no null check.
-            var elementReferenceValue = JsonSerializer.Deserialize<ElementReference>(ref reader, options);
-            return (SwipeHandler)elementReferenceValue;
+            return JsonSerializer.Deserialize<ElementReference>(ref reader, options);
         }
 
         throw new JsonException("Invalid JSON for SwipeHandler");

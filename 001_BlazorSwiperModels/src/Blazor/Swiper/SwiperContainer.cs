@@ -54,7 +54,7 @@ namespace Blazor.Swiper
             // here.
             if (firstRender)
             {
-                _module = await JSRuntime.InvokeAsync<IJSObjectReference>("import", $"./_content/Blazor.Swiper/swiper-container.js");
+                _module = await JSRuntime.InvokeAsync<IJSObjectReference>("import", "./_content/Blazor.Swiper/swiper-container.js");
                 await _module.InvokeVoidAsync("initialize", _element, Options);
             }
         }
