@@ -15,7 +15,7 @@ public class HistoryDto
     public DateTime LastPlayedAtUtc { get; set; }
     public DateTime UpdatedAtUtc { get; set; }
 
-    // ✅ Snapshot
+    // Snapshot
     public string BookTitle { get; set; }
     public string WriterName { get; set; }
     public string ThumbnailUrl { get; set; }
